@@ -274,7 +274,7 @@ namespace WatchFaceStudio {
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.Name = "UC_HourNeedle";
-            this.Size = new System.Drawing.Size(451, 236);
+            this.Size = new System.Drawing.Size(451, 270);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
@@ -417,7 +417,7 @@ namespace WatchFaceStudio {
                 // Stride can exceed the packed row length because rows are padded. Each row
                 // therefore starts at Scan0 + Stride * y, and only scan.Length bytes are written.
                 System.Runtime.InteropServices.Marshal.Copy(
-                    scan, 0, (IntPtr)((int)data.Scan0 + data.Stride * y), scan.Length);
+                    scan, 0, (IntPtr)((long)data.Scan0 + data.Stride * y), scan.Length);
             }
             new_bmp.UnlockBits(data);
             return new_bmp;
