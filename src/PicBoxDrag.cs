@@ -141,16 +141,15 @@ namespace WatchFaceStudio
                 {
                     X = miniX;
                 }
-                if (Y < miniY)
-                {
-                    Y = miniY;
-                }
-
                 if (Y + PicBox.Height + 4 > maxY)
                 {
 
                     Y = maxY - PicBox.Height - 4;
 
+                }
+                if (Y < miniY)
+                {
+                    Y = miniY;
                 }
 
                 PicBox.Left = X;

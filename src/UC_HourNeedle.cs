@@ -344,12 +344,14 @@ namespace WatchFaceStudio {
             OpenFileDialog dia = new OpenFileDialog();
             dia.Filter = "Bitmap Files (*.bmp)|*.bmp|Jpeg file (*.jpg)|*.jpg";
             DialogResult res = dia.ShowDialog();
+            dia.Dispose();
             if (res == DialogResult.OK) {
                 Select = dia.FileName;
                 Image imh = Image.FromFile(Select);
                 string fileName = System.IO.Path.GetFileName(Select);
                 string tempPath = System.IO.Path.GetTempPath();
-                if (System.IO.File.Exists(tempPath + fileName)) {
+                // A file chosen from the temp folder itself is the user's own and is not deleted.
+                if (System.IO.File.Exists(tempPath + fileName) && !string.Equals(System.IO.Path.GetFullPath(tempPath + fileName), System.IO.Path.GetFullPath(Select), StringComparison.OrdinalIgnoreCase)) {
                     System.IO.File.Delete(tempPath + fileName);
                 }
                 // The counter starts at 20, so the first custom load saves as "_21.bmp", the next
@@ -358,25 +360,30 @@ namespace WatchFaceStudio {
                 string newPath = tempPath + "_" + tempFilePath.ToString() + ".bmp";
                 
                 Image image = new Bitmap(imh, new Size(imh.Width, imh.Height));
+                imh.Dispose();
                 Bitmap bitmap = new Bitmap(image);
+                image.Dispose();
                 // The red, green and blue weights sum to 1.0, so white stays at full brightness.
                 AForge.Imaging.Filters.Grayscale filter2 = new AForge.Imaging.Filters.Grayscale(0.2125, 0.7154, 0.0721);
-                bitmap = filter2.Apply(bitmap);
+                using (Bitmap color = bitmap) bitmap = filter2.Apply(color);
                 // The saved file is the 1 bpp result, so the reported path points to a black and
                 // white image.
-                bitmap = BitmapTo1Bpp(bitmap);
-                bitmap.Save(newPath);
+                using (Bitmap gray = bitmap) bitmap = BitmapTo1Bpp(gray);
+                bitmap.Save(newPath, System.Drawing.Imaging.ImageFormat.Bmp);
                 Select = newPath;
                 // Size is checked after saving. A rejected image returns before the event is
                 // raised, so the previous highlight stays shown.
                 if (bitmap.Width > 14) {
+                    bitmap.Dispose();
                     MessageBox.Show("Size exceeds the max pixels,Hour Needle Max pixel limited to 14 x 42 pixel");
                     return;
                 }
                 if (bitmap.Height > 42) {
+                    bitmap.Dispose();
                     MessageBox.Show("Size exceeds the max pixels,Hour Needle Max pixel limited to 14 x 42 pixel");
                     return;
                 }
+                bitmap.Dispose();
                 this.SetAllBackGroundDefault(e);
                 this.pictureBox5.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg_1;
                 this.groupFixPoint.Visible = true;
