@@ -117,11 +117,13 @@ namespace WatchFaceStudio
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dia = new SaveFileDialog();
-            dia.Filter = "Text Files (*.txt)|*.txt";
-            if (dia.ShowDialog() == DialogResult.OK)
+            using (SaveFileDialog dia = new SaveFileDialog())
             {
-                File.WriteAllText(dia.FileName, GetFaceScript());
+                dia.Filter = "Text Files (*.txt)|*.txt";
+                if (dia.ShowDialog() == DialogResult.OK)
+                {
+                    File.WriteAllText(dia.FileName, GetFaceScript());
+                }
             }
         }
     }
