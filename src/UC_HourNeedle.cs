@@ -19,7 +19,7 @@ namespace WatchFaceStudio {
         
         private string Select = "";
         
-        private int tempFilePath = 20;
+        private int tempFileNumber = 20;
         
         private PictureBox pictureBox1;
         
@@ -347,7 +347,7 @@ namespace WatchFaceStudio {
             dia.Dispose();
             if (res == DialogResult.OK) {
                 Select = dia.FileName;
-                Image imh = Image.FromFile(Select);
+                Image sourceImage = Image.FromFile(Select);
                 string fileName = System.IO.Path.GetFileName(Select);
                 string tempPath = System.IO.Path.GetTempPath();
                 // A file chosen from the temp folder itself is the user's own and is not deleted.
@@ -356,16 +356,14 @@ namespace WatchFaceStudio {
                 }
                 // The counter starts at 20, so the first custom load saves as "_21.bmp", the next
                 // as "_22.bmp". Each load gets a distinct temp file name.
-                tempFilePath = tempFilePath + 1;
-                string newPath = tempPath + "_" + tempFilePath.ToString() + ".bmp";
+                tempFileNumber = tempFileNumber + 1;
+                string newPath = tempPath + "_" + tempFileNumber.ToString() + ".bmp";
                 
-                Image image = new Bitmap(imh, new Size(imh.Width, imh.Height));
-                imh.Dispose();
-                Bitmap bitmap = new Bitmap(image);
-                image.Dispose();
+                Bitmap bitmap = new Bitmap(sourceImage, new Size(sourceImage.Width, sourceImage.Height));
+                sourceImage.Dispose();
                 // The red, green and blue weights sum to 1.0, so white stays at full brightness.
-                AForge.Imaging.Filters.Grayscale filter2 = new AForge.Imaging.Filters.Grayscale(0.2125, 0.7154, 0.0721);
-                using (Bitmap color = bitmap) bitmap = filter2.Apply(color);
+                AForge.Imaging.Filters.Grayscale filter = new AForge.Imaging.Filters.Grayscale(0.2125, 0.7154, 0.0721);
+                using (Bitmap color = bitmap) bitmap = filter.Apply(color);
                 // The saved file is the 1 bpp result, so the reported path points to a black and
                 // white image.
                 using (Bitmap gray = bitmap) bitmap = BitmapTo1Bpp(gray);
