@@ -315,8 +315,8 @@ namespace WatchFaceStudio {
             this.Select = "BoneHour.bmp";
             // Built-in needle files are looked up by bare name, relative to the working directory.
             // When the file is missing, no event is raised and the highlights are left unchanged.
-            if (!(System.IO.File.Exists(this.Select) == true)) {
-                global::System.Windows.Forms.MessageBox.Show("Failed to load Needle File");
+            if (!System.IO.File.Exists(this.Select)) {
+                MessageBox.Show("Failed to load Needle File");
                 return;
             }
             this.SetAllBackGroundDefault(e);
@@ -422,7 +422,7 @@ namespace WatchFaceStudio {
                 // Stride can exceed the packed row length because rows are padded. Each row
                 // therefore starts at Scan0 + Stride * y, and only scan.Length bytes are written.
                 System.Runtime.InteropServices.Marshal.Copy(
-                    scan, 0, (IntPtr)((long)data.Scan0 + data.Stride * y), scan.Length);
+                    scan, 0, data.Scan0 + data.Stride * y, scan.Length);
             }
             new_bmp.UnlockBits(data);
             return new_bmp;
@@ -462,8 +462,8 @@ namespace WatchFaceStudio {
         
         private void pictureBox6_Click(object sender, EventArgs e) {
             this.Select = "hour_simple.bmp";
-            if (!(System.IO.File.Exists(this.Select) == true)) {
-                global::System.Windows.Forms.MessageBox.Show("Failed to load Needle File");
+            if (!System.IO.File.Exists(this.Select)) {
+                MessageBox.Show("Failed to load Needle File");
                 return;
             }
             this.SetAllBackGroundDefault(e);
@@ -481,8 +481,8 @@ namespace WatchFaceStudio {
         
         private void pictureBox7_Click(object sender, EventArgs e) {
             this.Select = "hour_straight_thick.bmp";
-            if (!(System.IO.File.Exists(this.Select) == true)) {
-                global::System.Windows.Forms.MessageBox.Show("Failed to load Needle File");
+            if (!System.IO.File.Exists(this.Select)) {
+                MessageBox.Show("Failed to load Needle File");
                 return;
             }
             this.SetAllBackGroundDefault(e);
@@ -500,8 +500,8 @@ namespace WatchFaceStudio {
         
         private void pictureBox8_Click(object sender, EventArgs e) {
             this.Select = "hour_decor.bmp";
-            if (!(System.IO.File.Exists(this.Select) == true)) {
-                global::System.Windows.Forms.MessageBox.Show("Failed to load Needle File");
+            if (!System.IO.File.Exists(this.Select)) {
+                MessageBox.Show("Failed to load Needle File");
                 return;
             }
             this.SetAllBackGroundDefault(e);
