@@ -9,7 +9,7 @@ namespace WatchFaceStudio
     class PanalDrag
     {
         private int Status = 0;
-        private Point Loaction;
+        private Point GrabPoint;
         private Panel panel;
         private int maxX; 
         private int maxY;
@@ -35,11 +35,11 @@ namespace WatchFaceStudio
                 // cursor.
                 if (Status == 0)
                 {
-                    Loaction = e.Location;
+                    GrabPoint = e.Location;
                     Status = 1;
                 }
                 //根据开始值，进行范围控制
-                int x = e.X + panel.Left - Loaction.X;
+                int x = e.X + panel.Left - GrabPoint.X;
                 // The left and top edges are clamped first, then the right and bottom edges. If
                 // the panel is larger than the container, the second clamp wins and x or y becomes
                 // negative. For example, maxX 100 and width 120 give x = -20.
@@ -52,7 +52,7 @@ namespace WatchFaceStudio
                     x = maxX - panel.Width;
                 }
 
-                int y = e.Y + panel.Top - Loaction.Y;
+                int y = e.Y + panel.Top - GrabPoint.Y;
                 if (y < 0)
                 {
                     y = 0;

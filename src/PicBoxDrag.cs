@@ -6,13 +6,13 @@ namespace WatchFaceStudio
 {
     /// <summary>
     /// This class moves one preview PictureBox within set limits and writes its script line.
-    /// miniX/miniY start at 0 until SetDagMaxAndMini changes them.
+    /// miniX/miniY start at 0 until SetDragMaxAndMini changes them.
     /// </summary>
     class PicBoxDrag
     {
         int Status = 0;
 
-        Point Loaction;
+        Point GrabPoint;
         public int maxX;
         public int maxY;
         public int miniX;
@@ -119,14 +119,14 @@ namespace WatchFaceStudio
                 // inside the box it was grabbed, and later moves keep that point under the cursor.
                 if (Status == 0)
                 {
-                    Loaction = e.Location;
+                    GrabPoint = e.Location;
                     Status = 1;
                 }
                 // Offset from the grab point, not the cursor position: if the box was grabbed 10
                 // px from its left edge and the mouse is now at X 15 inside it, the box moves 5 px
                 // right.
-                int X = e.X + PicBox.Left - Loaction.X;
-                int Y = e.Y + PicBox.Top - Loaction.Y;
+                int X = e.X + PicBox.Left - GrabPoint.X;
+                int Y = e.Y + PicBox.Top - GrabPoint.Y;
 
                 // The right and bottom limits keep a 4 px margin past the box's far edge. With
                 // maxX 240 and width 50, X is capped at 186.
@@ -172,7 +172,7 @@ namespace WatchFaceStudio
             return false;
         }
 
-        public void SetDagMaxAndMini(int MaxX, int MaxY, int MiniX, int MiniY)
+        public void SetDragMaxAndMini(int MaxX, int MaxY, int MiniX, int MiniY)
         {
             maxX = MaxX;
             maxY = MaxY;
