@@ -17,7 +17,7 @@ namespace WatchFaceStudio {
         
         private IContainer components = null;
         
-        private string Select = "";
+        private string selectedNeedle = "";
         
         private int tempFileNumber = 20;
         
@@ -61,7 +61,7 @@ namespace WatchFaceStudio {
         /// </summary>
         public UC_HourNeedle() {
             this.InitializeComponent();
-            this.Select = "1";
+            this.selectedNeedle = "1";
             this.SetAllBackGroundDefault(null);
             this.pictureBox2.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg_1;
         }
@@ -71,7 +71,7 @@ namespace WatchFaceStudio {
         /// to any attached handler.
         /// </summary>
         public void init() {
-            this.Select = "1";
+            this.selectedNeedle = "1";
             this.SetAllBackGroundDefault(null);
             this.pictureBox2.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg_1;
         }
@@ -294,28 +294,28 @@ namespace WatchFaceStudio {
         }
         
         private void pictureBox1_Click(object sender, EventArgs e) {
-            this.Select = "0";
+            this.selectedNeedle = "0";
             this.SetAllBackGroundDefault(e);
             this.pictureBox1.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg_1;
         }
         
         private void pictureBox2_Click(object sender, EventArgs e) {
-            this.Select = "1";
+            this.selectedNeedle = "1";
             this.SetAllBackGroundDefault(e);
             this.pictureBox2.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg_1;
         }
         
         private void pictureBox3_Click(object sender, EventArgs e) {
-            this.Select = "2";
+            this.selectedNeedle = "2";
             this.SetAllBackGroundDefault(e);
             this.pictureBox3.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg_1;
         }
         
         private void pictureBox4_Click(object sender, EventArgs e) {
-            this.Select = "BoneHour.bmp";
+            this.selectedNeedle = "BoneHour.bmp";
             // Built-in needle files are looked up by bare name, relative to the working directory.
             // When the file is missing, no event is raised and the highlights are left unchanged.
-            if (!System.IO.File.Exists(this.Select)) {
+            if (!System.IO.File.Exists(this.selectedNeedle)) {
                 MessageBox.Show("Failed to load Needle File");
                 return;
             }
@@ -346,12 +346,12 @@ namespace WatchFaceStudio {
             DialogResult res = dia.ShowDialog();
             dia.Dispose();
             if (res == DialogResult.OK) {
-                Select = dia.FileName;
-                Image sourceImage = Image.FromFile(Select);
-                string fileName = System.IO.Path.GetFileName(Select);
+                selectedNeedle = dia.FileName;
+                Image sourceImage = Image.FromFile(selectedNeedle);
+                string fileName = System.IO.Path.GetFileName(selectedNeedle);
                 string tempPath = System.IO.Path.GetTempPath();
                 // A file chosen from the temp folder itself is the user's own and is not deleted.
-                if (System.IO.File.Exists(tempPath + fileName) && !string.Equals(System.IO.Path.GetFullPath(tempPath + fileName), System.IO.Path.GetFullPath(Select), StringComparison.OrdinalIgnoreCase)) {
+                if (System.IO.File.Exists(tempPath + fileName) && !string.Equals(System.IO.Path.GetFullPath(tempPath + fileName), System.IO.Path.GetFullPath(selectedNeedle), StringComparison.OrdinalIgnoreCase)) {
                     System.IO.File.Delete(tempPath + fileName);
                 }
                 // The counter starts at 20, so the first custom load saves as "_21.bmp", the next
@@ -368,7 +368,7 @@ namespace WatchFaceStudio {
                 // white image.
                 using (Bitmap gray = bitmap) bitmap = BitmapTo1Bpp(gray);
                 bitmap.Save(newPath, System.Drawing.Imaging.ImageFormat.Bmp);
-                Select = newPath;
+                selectedNeedle = newPath;
                 // Size is checked after saving. A rejected image returns before the event is
                 // raised, so the previous highlight stays shown.
                 if (bitmap.Width > 14) {
@@ -429,13 +429,13 @@ namespace WatchFaceStudio {
         }
         
         /// <summary>
-        /// Raises the change event with the current Select, so callers must assign Select before
-        /// calling this. It then clears every highlight and hides both coordinate groups. Callers
-        /// re-highlight and re-show afterwards.
+        /// Raises the change event with the current selectedNeedle, so callers must assign
+        /// selectedNeedle before calling this. It then clears every highlight and hides both
+        /// coordinate groups. Callers re-highlight and re-show afterwards.
         /// </summary>
         private void SetAllBackGroundDefault(EventArgs e) {
             if (this.HourNeedleChangeEvent != null) {
-                this.HourNeedleChangeEvent(this.Select);
+                this.HourNeedleChangeEvent(this.selectedNeedle);
             }
             this.pictureBox1.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg;
             this.pictureBox2.BackgroundImage = global::WatchFaceStudio.Properties.Resources.sel_bg;
@@ -461,8 +461,8 @@ namespace WatchFaceStudio {
         }
         
         private void pictureBox6_Click(object sender, EventArgs e) {
-            this.Select = "hour_simple.bmp";
-            if (!System.IO.File.Exists(this.Select)) {
+            this.selectedNeedle = "hour_simple.bmp";
+            if (!System.IO.File.Exists(this.selectedNeedle)) {
                 MessageBox.Show("Failed to load Needle File");
                 return;
             }
@@ -480,8 +480,8 @@ namespace WatchFaceStudio {
         }
         
         private void pictureBox7_Click(object sender, EventArgs e) {
-            this.Select = "hour_straight_thick.bmp";
-            if (!System.IO.File.Exists(this.Select)) {
+            this.selectedNeedle = "hour_straight_thick.bmp";
+            if (!System.IO.File.Exists(this.selectedNeedle)) {
                 MessageBox.Show("Failed to load Needle File");
                 return;
             }
@@ -499,8 +499,8 @@ namespace WatchFaceStudio {
         }
         
         private void pictureBox8_Click(object sender, EventArgs e) {
-            this.Select = "hour_decor.bmp";
-            if (!System.IO.File.Exists(this.Select)) {
+            this.selectedNeedle = "hour_decor.bmp";
+            if (!System.IO.File.Exists(this.selectedNeedle)) {
                 MessageBox.Show("Failed to load Needle File");
                 return;
             }
